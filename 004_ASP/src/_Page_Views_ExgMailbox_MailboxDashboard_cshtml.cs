@@ -1,0 +1,47 @@
+namespace ASP
+{
+    #line 2 "..\..\Views\ExgMailbox\MailboxDashboard.cshtml"
+    using BRARENEX.Web.Models.Shared;
+    
+    #line default
+    #line hidden
+    
+    #line 3 "..\..\Views\ExgMailbox\MailboxDashboard.cshtml"
+    using BRARENEX.Web.Models.Exchange;
+    
+    #line default
+    #line hidden
+    
+    #line 7 "..\..\Views\ExgMailbox\MailboxDashboard.cshtml"
+    
+    #line default
+    #line hidden
+    using System.Web;
+    using System.Web.Helpers;
+    using System.Web.Mvc;
+    using System.Web.Mvc.Ajax;
+    using System.Web.Mvc.Html;
+    using System.Web.Routing;
+    using System.Web.Security;
+    using System.Web.UI;
+    using System.Web.WebPages;
+    using System;
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Razor", "3.0.0.0")]
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/ExgMailbox/MailboxDashboard.cshtml")]
+    public partial class _Page_Views_ExgMailbox_MailboxDashboard_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Exchange.ExchangeMailboxDashboardModel>
+    {
+        private static System.Func<ExgBredCrumModel, MultiBCModel> breadcrumbTemplate;
+
+        public _Page_Views_ExgMailbox_MailboxDashboard_cshtml()
+        {
+        }
+        protected global_asax ApplicationInstance
+        {
+            get
+            {
+                return ((global_asax)(Context.ApplicationInstance));
+            }
+        }
+    }
+}
