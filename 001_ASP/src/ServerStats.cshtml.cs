@@ -26,11 +26,6 @@ namespace ASP {
     #line hidden
     using System.Web.Mvc.Html;
     
-    #line 11 "..\..\Views\Widget\ServerStats.cshtml"
-    using System.Web.Optimization;
-    
-    #line default
-    #line hidden
     using System.Web.Routing;
     
     #line 13 "..\..\Views\Widget\ServerStats.cshtml"
@@ -45,33 +40,33 @@ namespace ASP {
     
     #line default
     #line hidden
-    using HC.Web;
+    using BRARENEX.Web;
     
     #line 15 "..\..\Views\Widget\ServerStats.cshtml"
-    using HC.Web.Common;
+    using BRARENEX.Web.Common;
     
     #line default
     #line hidden
     
     #line 17 "..\..\Views\Widget\ServerStats.cshtml"
-    using HC.Web.Models;
+    using BRARENEX.Web.Models;
     
     #line default
     #line hidden
     
     #line 18 "..\..\Views\Widget\ServerStats.cshtml"
-    using HC.Web.Models.Shared;
+    using BRARENEX.Web.Models.Shared;
     
     #line default
     #line hidden
     using System.Collections.Generic;
-    using HC.Web.Models.Servers;
+    using BRARENEX.Web.Models.Servers;
 
 
     [System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Widget/ServerStats.cshtml")]
-    public class _Page_Views_Widget_ServerStats_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.Shared.ServerRolesStatsListModel> {
+    public class _Page_Views_Widget_ServerStats_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Shared.ServerRolesStatsListModel> {
         public _Page_Views_Widget_ServerStats_cshtml() {
         }
         protected global_asax ApplicationInstance {

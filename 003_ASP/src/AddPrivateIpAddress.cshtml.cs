@@ -34,13 +34,9 @@ namespace ASP
     #line default
     #line hidden
 
-    #line 5 "..\..\Areas\CloudAdmin\Views\IpAddress\AddPrivateIpAddress.cshtml"
-    using BRARENEX.Web.Models.Users;
-
-    #line default
-    #line hidden
     using BRARENEX.Web;
 
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/IpAddress/AddPrivateIpAddress.cshtml")]
     public class _Page_Views_IpAddress_AddPrivateIpAddress_cshtml : System.Web.Mvc.WebViewPage<IpAddressModel>
     {
         public _Page_Views_IpAddress_AddPrivateIpAddress_cshtml()

@@ -43,5 +43,57 @@ namespace ASP
                 return ((global_asax)(Context.ApplicationInstance));
             }
         }
+
+        public override void Execute()
+        {
+            if (breadcrumbTemplate == null)
+            {
+                // The template is kept for every page, so it holds no page's helper.
+                breadcrumbTemplate = bredCrum => new MultiBCModel
+                {
+                    BredCrums = new System.Collections.Generic.List<string> { BRARENEX.Web.Common.Localizer.T(null, "exchange", "Exchange"), bredCrum.OrganizationName, bredCrum.MailboxName }
+                };
+            }
+            Model.Title = Model.ExgBredCrum.MailboxName;
+            Model.BredCrums = breadcrumbTemplate(Model.ExgBredCrum).BredCrums;
+
+            WriteLiteral("\r\n<dl");
+
+            WriteLiteral(" class=\"dl-horizontal\"");
+
+            WriteLiteral(">\r\n    <dt>");
+
+            Write(BRARENEX.Web.Common.Localizer.T(Html, "exchange", "MailboxName"));
+
+            WriteLiteral("</dt>\r\n    <dd>");
+
+            Write(Model.ExgBredCrum.MailboxName);
+
+            WriteLiteral("</dd>\r\n    <dt>");
+
+            Write(BRARENEX.Web.Common.Localizer.T(Html, "exchange", "EmailAddress"));
+
+            WriteLiteral("</dt>\r\n    <dd>");
+
+            Write(Model.EmailAddress);
+
+            WriteLiteral("</dd>\r\n    <dt>");
+
+            Write(BRARENEX.Web.Common.Localizer.T(Html, "exchange", "OrganizationName"));
+
+            WriteLiteral("</dt>\r\n    <dd>");
+
+            Write(Model.ExgBredCrum.OrganizationName);
+
+            WriteLiteral("</dd>\r\n    <dt>");
+
+            Write(BRARENEX.Web.Common.Localizer.T(Html, "exchange", "Quota"));
+
+            WriteLiteral("</dt>\r\n    <dd>");
+
+            Write(Model.QuotaMB);
+
+            WriteLiteral(" MB</dd>\r\n</dl>\r\n");
+        }
     }
 }

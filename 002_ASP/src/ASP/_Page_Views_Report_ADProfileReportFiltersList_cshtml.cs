@@ -1,6 +1,6 @@
 namespace ASP {
     #line 1 "HC.Web\Views\Report\ADProfileReportFiltersList.cshtml"
-    using HC.Web.Common;
+    using BRARENEX.Web.Common;
     
     #line default
     #line hidden
@@ -12,20 +12,16 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
-    using WebMatrix.Data;
     using System.Web.Helpers;
-    using HC.Model;
-    using HC.Web.Models;
-    using HC.Web.Models.Shared;
-    using HC.Web.Models.Administration;
+    using BRARENEX.Web.Models;
+    using BRARENEX.Web.Models.Shared;
     
     #line 2 "HC.Web\Views\Report\ADProfileReportFiltersList.cshtml"
-    using HC.Web.Models.Organizations;
+    using BRARENEX.Web.Models.Organizations;
     
     #line default
     #line hidden
@@ -33,7 +29,7 @@ namespace ASP {
     using System.Web.Routing;
     
     #line 3 "HC.Web\Views\Report\ADProfileReportFiltersList.cshtml"
-    using HC.Web.Models.Shared;
+    using BRARENEX.Web.Models.Shared;
     
     #line default
     #line hidden
@@ -44,7 +40,8 @@ namespace ASP {
     
     [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.StyleCop.CSharp.ReadabilityRules", "SA1402:FileMayOnlyContainASingleClass", Justification = "Generated file.")]
     [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.StyleCop.CSharp.ReadabilityRules", "SA1649:FileNameMustMatchTypeName", Justification = "Generated file.")]
-    public class _Page_Views_Report_ADProfileReportFiltersList_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.Organizations.ADProfileReportFiltersModel> {
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Report/ADProfileReportFiltersList.cshtml")]
+    public class _Page_Views_Report_ADProfileReportFiltersList_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Organizations.ADProfileReportFiltersModel> {
         
         #line hidden
         
