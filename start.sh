@@ -34,7 +34,7 @@ http {
     }
 }
 NGINX
-trap 'kill $(jobs -p) 2>/dev/null' EXIT
+trap 'kill $(jobs -p) 2>/dev/null; rm -rf "$conf"' EXIT
 fastcgi-mono-server4 --applications=/:"$site" --socket=tcp:127.0.0.1:$fastcgi_port &
 nginx -c "$conf/nginx.conf" &
 echo "Serving $site at http://127.0.0.1:$port/"

@@ -76,7 +76,10 @@ var Grid = {
     // Shows each button only where its ShowIf holds for its row.
     ShowIf: function () {
         $('.grid button[data-showif]').each(function () {
-            $(this).toggle(Boolean(new Function('Obj', 'return ' + $(this).data('showif'))(Grid.Obj(Grid.Row(this)))));
+            var showIf = $(this).data('showif');
+            if (showIf) {
+                $(this).toggle(Boolean(new Function('Obj', 'return ' + showIf)(Grid.Obj(Grid.Row(this)))));
+            }
         });
     }
 };
