@@ -26,6 +26,8 @@ namespace ASP
     using System.Web.UI;
     using System.Web.WebPages;
     using System;
+    using System.Collections.Generic;
+    using BRARENEX.Web.Common;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Razor", "3.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/ExgMailbox/MailboxDashboard.cshtml")]
@@ -51,7 +53,7 @@ namespace ASP
                 // The template is kept for every page, so it holds no page's helper.
                 breadcrumbTemplate = bredCrum => new MultiBCModel
                 {
-                    BredCrums = new System.Collections.Generic.List<string> { BRARENEX.Web.Common.Localizer.T(null, "exchange", "Exchange"), bredCrum.OrganizationName, bredCrum.MailboxName }
+                    BredCrums = new List<string> { Localizer.T(null, "exchange", "Exchange"), bredCrum.OrganizationName, bredCrum.MailboxName }
                 };
             }
             Model.Title = Model.ExgBredCrum.MailboxName;
@@ -63,7 +65,7 @@ namespace ASP
 
             WriteLiteral(">\r\n    <dt>");
 
-            Write(BRARENEX.Web.Common.Localizer.T(Html, "exchange", "MailboxName"));
+            Write(Localizer.T(Html, "exchange", "MailboxName"));
 
             WriteLiteral("</dt>\r\n    <dd>");
 
@@ -71,7 +73,7 @@ namespace ASP
 
             WriteLiteral("</dd>\r\n    <dt>");
 
-            Write(BRARENEX.Web.Common.Localizer.T(Html, "exchange", "EmailAddress"));
+            Write(Localizer.T(Html, "exchange", "EmailAddress"));
 
             WriteLiteral("</dt>\r\n    <dd>");
 
@@ -79,7 +81,7 @@ namespace ASP
 
             WriteLiteral("</dd>\r\n    <dt>");
 
-            Write(BRARENEX.Web.Common.Localizer.T(Html, "exchange", "OrganizationName"));
+            Write(Localizer.T(Html, "exchange", "OrganizationName"));
 
             WriteLiteral("</dt>\r\n    <dd>");
 
@@ -87,7 +89,7 @@ namespace ASP
 
             WriteLiteral("</dd>\r\n    <dt>");
 
-            Write(BRARENEX.Web.Common.Localizer.T(Html, "exchange", "Quota"));
+            Write(Localizer.T(Html, "exchange", "Quota"));
 
             WriteLiteral("</dt>\r\n    <dd>");
 
