@@ -34,6 +34,9 @@ public class SiteTests
     private static async Task<string> Post(string url, Dictionary<string, string> form) =>
         await (await Send(HttpMethod.Post, url, form)).Content.ReadAsStringAsync();
 
+    private static async Task<string> Token(string formUrl) =>
+        (await Site.GetStringAsync(formUrl)).Split("name=\"__RequestVerificationToken\" type=\"hidden\" value=\"")[1].Split('"')[0];
+
     [Fact]
     public async Task ServerStatsWidgetListsDownServersAndEndingSupportPlans()
     {
@@ -60,8 +63,7 @@ public class SiteTests
     public async Task AddFilterSavesItIntoTheListAndRefusesAnEmptyName()
     {
         Write("ADProfileReportFilters", "AddADProfileReportFilterModel", Filter(4, "Existing", "Contoso"));
-        var formPage = await Site.GetStringAsync("/Report/AddADProfileReportFilter");
-        var token = formPage.Split("name=\"__RequestVerificationToken\" type=\"hidden\" value=\"")[1].Split('"')[0];
+        var token = await Token("/Report/AddADProfileReportFilter");
         var form = new Dictionary<string, string> { ["__RequestVerificationToken"] = token, ["FilterName"] = "", ["OrganizationName"] = "Fabrikam", ["Country"] = "0" };
 
         var refused = await Post("/Report/AddADProfileReportFilter", form);
@@ -135,9 +137,9 @@ public class SiteTests
         Assert.DoesNotContain("Gone user", File.ReadAllText(DataPath("ADProfileReportRecords")));
     }
 
-    private static Dictionary<string, string> IpForm(string serverId, string ipAddress, string limit) => new()
+    private static async Task<Dictionary<string, string>> IpForm(string serverId, string ipAddress, string limit) => new()
     {
-        ["ServerClusterId"] = serverId, ["IpType"] = "privateip", ["IpAddress"] = ipAddress, ["Limit"] = limit,
+        ["__RequestVerificationToken"] = await Token("/IpAddress/AddPrivateIpAddress"), ["ServerClusterId"] = serverId, ["IpType"] = "privateip", ["IpAddress"] = ipAddress, ["Limit"] = limit,
         ["SubnetMask"] = "255.255.255.0", ["Gateway"] = "10.1.0.1", ["PreferredDns"] = "10.1.0.2", ["LinkedWithVLan"] = "false", ["VlanId"] = "3"
     };
 
@@ -145,7 +147,12 @@ public class SiteTests
     public async Task SaveIpAddressSavesEachAddressOfTheRange()
     {
         Write("IpAddresses", "IpAddressModel", "");
-        var reply = await Post("/IpAddress/SaveIpAddress", IpForm("3", "10.1.0.5", "7"));
+        var form = await IpForm("3", "10.1.0.5", "7");
+        form.Remove("__RequestVerificationToken");
+        Assert.Equal(HttpStatusCode.InternalServerError, (await Send(HttpMethod.Post, "/IpAddress/SaveIpAddress", form)).StatusCode);
+        Assert.DoesNotContain("<IpAddressModel>", File.ReadAllText(DataPath("IpAddresses")));
+
+        var reply = await Post("/IpAddress/SaveIpAddress", await IpForm("3", "10.1.0.5", "7"));
         Assert.Equal("IP addresses saved: 10.1.0.5, 10.1.0.6, 10.1.0.7", reply);
 
         var saved = File.ReadAllText(DataPath("IpAddresses"));
@@ -159,11 +166,11 @@ public class SiteTests
     public async Task SaveIpAddressRefusesNoServerAndALimitOutOfBounds()
     {
         Write("IpAddresses", "IpAddressModel", "");
-        var outOfRange = await Post("/IpAddress/SaveIpAddress", IpForm("0", "10.1.0.5", "300"));
+        var outOfRange = await Post("/IpAddress/SaveIpAddress", await IpForm("0", "10.1.0.5", "300"));
         Assert.Contains("data-valmsg-for=\"ServerId\" data-valmsg-replace=\"true\">Select a server.", outOfRange);
         Assert.Contains("data-valmsg-for=\"Limit\" data-valmsg-replace=\"true\">The limit must be", outOfRange);
 
-        var belowStart = await Post("/IpAddress/SaveIpAddress", IpForm("3", "10.1.0.5", "4"));
+        var belowStart = await Post("/IpAddress/SaveIpAddress", await IpForm("3", "10.1.0.5", "4"));
         Assert.Contains("data-valmsg-for=\"Limit\" data-valmsg-replace=\"true\">The limit must be", belowStart);
         Assert.DoesNotContain("<IpAddressModel>", File.ReadAllText(DataPath("IpAddresses")));
     }

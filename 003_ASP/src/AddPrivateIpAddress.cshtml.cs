@@ -115,7 +115,7 @@ Write(Html.HiddenFor(model => model.IpAddressId));
             #line hidden
             
             #line 25 "..\..\Areas\CloudAdmin\Views\IpAddress\AddPrivateIpAddress.cshtml"
-Html.AntiForgeryToken();
+Write(Html.AntiForgeryToken());
 
             
             #line default

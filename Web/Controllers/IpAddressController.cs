@@ -18,6 +18,7 @@ namespace BRARENEX.Web.Controllers
 
         // Saves one record an address, from IpAddress up to Limit in its last number.
         [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult SaveIpAddress(IpAddressModel model)
         {
             if (model.ServerClusterId == 0)
