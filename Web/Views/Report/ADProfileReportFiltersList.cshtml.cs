@@ -18,25 +18,20 @@ namespace ASP {
     using System.Web.WebPages;
     using System.Web.Helpers;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Shared;
     
     #line 2 "HC.Web\Views\Report\ADProfileReportFiltersList.cshtml"
     using BRARENEX.Web.Models.Organizations;
     
     #line default
     #line hidden
-    using System.Web.Mvc.Html;
-    using System.Web.Routing;
     
     #line 3 "HC.Web\Views\Report\ADProfileReportFiltersList.cshtml"
     using BRARENEX.Web.Models.Shared;
     
     #line default
     #line hidden
-    using System.Collections.Generic;
     using Microsoft.CSharp.RuntimeBinder;
     using System.Runtime.CompilerServices;
-    using System.Linq;
     
     [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.StyleCop.CSharp.ReadabilityRules", "SA1402:FileMayOnlyContainASingleClass", Justification = "Generated file.")]
     [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.StyleCop.CSharp.ReadabilityRules", "SA1649:FileNameMustMatchTypeName", Justification = "Generated file.")]
