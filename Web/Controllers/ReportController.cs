@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Net;
 using System.Text;
 using System.Web.Mvc;
 using BRARENEX.Web.Common;
@@ -89,7 +90,7 @@ namespace BRARENEX.Web.Controllers
             filter.ReportStatus = "Completed";
             filter.IsReadyToDownload = true;
             DataStore.Save(Filters, filters);
-            return new HttpStatusCodeResult(204);
+            return new HttpStatusCodeResult(HttpStatusCode.NoContent);
         }
 
         public ActionResult DownloadADProfileReport(int filterId)
@@ -117,7 +118,7 @@ namespace BRARENEX.Web.Controllers
             var records = DataStore.Load<ADProfileReportRecordModel>(Records);
             records.RemoveAll(record => record.FilterId == filterId);
             DataStore.Save(Records, records);
-            return new HttpStatusCodeResult(204);
+            return new HttpStatusCodeResult(HttpStatusCode.NoContent);
         }
 
         // A field the filter leaves empty matches any value.
